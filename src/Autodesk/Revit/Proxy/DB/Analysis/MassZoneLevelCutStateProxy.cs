@@ -1,0 +1,8 @@
+namespace Autodesk.Revit.Proxy.DB.Analysis;
+
+internal enum MassZoneLevelCutStateProxy
+{
+	NotCut,
+	Cut,
+	NotCutButCoincident
+}

@@ -1,0 +1,51 @@
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.Proxy.DB;
+
+namespace Autodesk.Revit.Proxy.DB.Analysis;
+
+internal class MassZoneProxy(ElementId elementId, Document document) : ElementProxy(elementId, document)
+{
+	private void DisposeManagedAndNative()
+	{
+		ReleaseUnmanagedResources(true);
+	}
+
+	private void DisposeNativeOnly()
+	{
+		ReleaseUnmanagedResources(false);
+	}
+
+	internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+	}
+
+	//
+	// Summary:
+	//     Releases unmanaged and - optionally managed - resources
+	[HandleProcessCorruptedStateExceptions]
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+	{
+		if (disposing)
+		{
+			try
+			{
+				DisposeManagedAndNative();
+				return;
+			}
+			finally
+			{
+				base.Dispose(true);
+			}
+		}
+		try
+		{
+			DisposeNativeOnly();
+		}
+		finally
+		{
+			base.Dispose(false);
+		}
+	}
+}
