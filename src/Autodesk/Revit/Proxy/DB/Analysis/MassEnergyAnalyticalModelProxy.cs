@@ -1,7 +1,6 @@
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.Proxy.DB;
 
 namespace Autodesk.Revit.Proxy.DB.Analysis;
 

@@ -1,6 +1,3 @@
-using Autodesk.Revit.Proxy;
-using Autodesk.Revit.Proxy.DB;
-
 namespace Autodesk.Revit.Proxy.DB.Analysis
 {
     internal class MassSurfaceDataProxy : ElementProxy
