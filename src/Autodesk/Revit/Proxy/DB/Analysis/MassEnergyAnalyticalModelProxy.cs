@@ -20,9 +20,9 @@ internal class MassEnergyAnalyticalModelProxy(ElementId elementId, Document docu
 	{
 	}
 
-	//
-	// Summary:
-	//     Releases unmanaged and - optionally managed - resources
+	/// <summary>
+	/// Releases unmanaged and - optionally managed - resources
+	/// </summary>
 	[HandleProcessCorruptedStateExceptions]
 	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
