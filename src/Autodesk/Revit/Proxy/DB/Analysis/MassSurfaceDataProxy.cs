@@ -2,12 +2,12 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 {
     internal class MassSurfaceDataProxy : ElementProxy
     {
-        private void DisposeManaged()
+        private void DisposeManagedAndNative()
         {
             ReleaseUnmanagedResources(disposing: true);
         }
 
-        private void DisposeUnmanaged()
+        private void DisposeNativeOnly()
         {
             ReleaseUnmanagedResources(disposing: false);
         }
@@ -22,7 +22,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
             {
                 try
                 {
-                    DisposeManaged();
+                    DisposeManagedAndNative();
                 }
                 finally
                 {
@@ -33,7 +33,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
             }
             try
             {
-                DisposeUnmanaged();
+                DisposeNativeOnly();
             }
             finally
             {
